@@ -133,7 +133,7 @@ namespace GarneTra.Tests
             object target = Game;
             foreach (string name in path.Split('.'))
             {
-                target = Field(target, name).GetValue(target);
+                target = Member(target, name);
             }
             return (T)target;
         }
@@ -143,6 +143,18 @@ namespace GarneTra.Tests
             int dot = path.LastIndexOf('.');
             object target = dot < 0 ? Game : Get<object>(path.Substring(0, dot));
             Field(target, path.Substring(dot + 1)).SetValue(target, value);
+        }
+
+        // A field, or an element of an array field when the name ends in [index].
+        static object Member(object target, string name)
+        {
+            int bracket = name.IndexOf('[');
+            if (bracket < 0)
+            {
+                return Field(target, name).GetValue(target);
+            }
+            Array array = (Array)Field(target, name.Substring(0, bracket)).GetValue(target);
+            return array.GetValue(int.Parse(name.Substring(bracket + 1, name.Length - bracket - 2)));
         }
 
         // A string of the game's Resource1, as the screens show it.
@@ -276,7 +288,10 @@ namespace GarneTra.Tests
             SDL_GameControllerAddMapping(guid + ",Virtual,a:b0,b:b1,x:b2,y:b3,back:b4,guide:b5,start:b6,leftstick:b7,"
                 + "rightstick:b8,leftshoulder:b9,rightshoulder:b10,dpup:b11,dpdown:b12,dpleft:b13,dpright:b14,"
                 + "leftx:a0,lefty:a1,rightx:a2,righty:a3,lefttrigger:a4,righttrigger:a5,");
-            return SDL_JoystickOpen(index);
+            IntPtr pad = SDL_JoystickOpen(index);
+            SDL_JoystickSetVirtualAxis(pad, 4, short.MinValue); // triggers rest at the low end of the axis
+            SDL_JoystickSetVirtualAxis(pad, 5, short.MinValue);
+            return pad;
         }
 
         public static void SetPadButton(IntPtr pad, Buttons button, bool down)

@@ -27,5 +27,45 @@ namespace GarneTra.Tests
                 Assert.Equal("home", game.Get<string>("currentLevel.LevelTitle"));
             }
         }
+
+        [Fact]
+        public void WalksJumpsAndPicksUpTheMagnetAndTheBlueprints()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.Tap(Keys.S);
+                game.Press(Keys.Left);
+                game.Until(() => game.Get<bool>("player.PUmagnet"), 60);
+                game.Release(Keys.Left);
+                Assert.False(game.Get<bool>("player.PUblueprints"));
+
+                game.Press(Keys.Right);
+                game.Until(() => game.Get<bool>("player.PUblueprints"), 60);
+                game.Release(Keys.Right);
+                Assert.Equal(game.Resource("String1") + "\n\r" + game.Resource("s0b") + "\n\r" + game.Resource("s0c"),
+                    game.Call("FindBlueprintsMessage", 0));
+
+                game.Press(Keys.Up);
+                game.Until(() => game.Get<float>("player.Y") < 300, 30);
+                game.Release(Keys.Up);
+                game.Until(() => !game.Get<bool>("player.JumpState"), 120);
+                Assert.Equal(352f, game.Get<float>("player.Y"));
+            }
+        }
+
+        [Fact]
+        public void WallsStopThePlayer()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.Tap(Keys.S);
+                game.Press(Keys.Left);
+                game.Frames(90);
+                game.Release(Keys.Left);
+                game.Frames(30);
+                Assert.InRange(game.Get<float>("player.X"), 31f, 40f);
+                Assert.Equal(352f, game.Get<float>("player.Y"));
+            }
+        }
     }
 }

@@ -1,0 +1,134 @@
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace GarneTra.Tests
+{
+    public class WordLevelTests
+    {
+        static readonly string[] Levels =
+        {
+            "Cat", "Bat", "Tab", "Tub", "Back", "Push", "Cycle", "Eight", "Rat", "Sat", "Tack", "Bit",
+            "Stop", "BatTTWOSTORY", "Run", "Edge", "Down", "Fall", "Turn", "Street", "Grant", "Cough", "Weigh"
+        };
+        static readonly int[] DoorColumns = { 20, 29, 36, 43, 50, 57, 65, 72, 79, 87, 91, 95, 102, 106, 110, 115, 119, 126, 130, 134, 139, 145, 153 };
+
+        [Fact]
+        public void EveryDoorAtHomeLeadsToItsLevel()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.Tap(Keys.S);
+                for (int i = 0; i < Levels.Length; i++)
+                {
+                    game.Set("player.X", DoorColumns[i] * 32f + 4);
+                    game.Press(Keys.A);
+                    game.Until(() => game.State == "fade", 5);
+                    game.Release(Keys.A);
+                    game.Until(() => game.State == "play", 200);
+                    Assert.Equal(Levels[i] + ".lev", game.Get<string>("currentLevel.LevelTitle"));
+
+                    game.Call("LoadTextFileLevel", "home.lev");
+                    game.Set("currentLevel.gameState", "play");
+                }
+            }
+        }
+
+        [Fact]
+        public void SnorklingAFentavexGivesItsCrescentsAndLineSegments()
+        {
+            using (GameDriver game = Level("Cat"))
+            {
+                PickUpFentavex(game, 1);
+                game.Tap(Keys.Y);
+                game.Until(() => game.Get<int>("CresArray[2].State") == 1, 200);
+
+                Assert.Equal(3, game.Get<int>("currentLevel.totalCrescents"));
+                Assert.Equal(1, game.Get<int>("currentLevel.totalLineSegs"));
+                Assert.Equal(1, game.Get<int>("LineSegArray[0].State"));
+            }
+        }
+
+        [Fact]
+        public void ARightPieceSnapsAndAWrongOneDestroysThePieces()
+        {
+            using (GameDriver game = Level("Cat"))
+            {
+                PickUpFentavex(game, 0);
+                game.Tap(Keys.Y);
+                game.Until(() => game.Get<int>("FentavexArray[0].State") == 1, 200);
+                game.Tap(Keys.B);
+                game.Frames(40);
+
+                PlacePiece(game, 0, 0);
+                game.Until(() => game.Get<int>("CresArray[0].State") == 3, 30);
+                Assert.Equal(2, game.Get<int>("RParray[0].Ordinality"));
+
+                PlacePiece(game, 1, 0);
+                game.Until(() => game.Get<int>("currentLevel.totalCrescents") == 0, 30);
+                Assert.Equal(1, game.Get<int>("RParray[0].Ordinality"));
+                Assert.Equal(3, game.Get<int>("currentLevel.totalSquitch"));
+            }
+        }
+
+        [Fact]
+        public void FinishingALevelMarksItsSlotAndTheDoorTakesThePlayerHome()
+        {
+            using (GameDriver game = Level("Cat"))
+            {
+                game.Set("player.X", 37 * 32f + 4);
+                game.Frames(5);
+                Assert.Equal("N", game.Get<string>("currentLevel.LevelComplete"));
+
+                for (int rp = 0; rp < 3; rp++)
+                {
+                    game.Set("RParray[" + rp + "].Complete", true);
+                }
+                game.Frames(5);
+                Assert.Equal("Y", game.Get<string>("currentLevel.LevelComplete"));
+
+                game.Set("player.X", 2 * 32f + 4);
+                game.Press(Keys.A);
+                game.Until(() => game.State == "fade", 30);
+                game.Release(Keys.A);
+                game.Until(() => game.State == "play", 200);
+
+                Assert.Equal("home", game.Get<string>("currentLevel.LevelTitle"));
+                Assert.Equal(1, game.Get<int[]>("player.LevelSaveArray")[1]);
+            }
+        }
+
+        // Starts the game and plays the level as the door would load it.
+        static GameDriver Level(string name)
+        {
+            GameDriver game = new GameDriver();
+            game.Tap(Keys.S);
+            game.Call("LoadTextFileLevel", name + ".lev");
+            game.Set("currentLevel.gameState", "play");
+            game.Frames(20);
+            return game;
+        }
+
+        // Picks the Fentavex up and carries it away from the RPs, where its pieces would fall on them.
+        static void PickUpFentavex(GameDriver game, int index)
+        {
+            game.Set("player.X", game.Get<float>("FentavexArray[" + index + "].X"));
+            game.Tap(Keys.A);
+            Assert.Equal(1, game.Get<int>("FentavexArray[" + index + "].State"));
+            game.Set("player.X", 800f);
+        }
+
+        // Picks the crescent up, turns it with L into the rotation category and drops it over the first RP.
+        static void PlacePiece(GameDriver game, int piece, int category)
+        {
+            string cres = "CresArray[" + piece + "]";
+            game.Set("player.X", game.Get<float>(cres + ".X"));
+            game.Tap(Keys.A);
+            Assert.Equal(2, game.Get<int>(cres + ".State"));
+            game.Press(Keys.L);
+            game.Until(() => game.Get<int>(cres + ".RotationCategory") == category, 70);
+            game.Release(Keys.L);
+            game.Set("player.X", 240f);
+            game.Tap(Keys.B);
+        }
+    }
+}
