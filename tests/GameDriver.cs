@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -21,6 +22,7 @@ namespace GarneTra.Tests
         readonly SemaphoreSlim gameTurn = new SemaphoreSlim(0), testTurn = new SemaphoreSlim(0);
         // MonoGame keeps the thread that first made a graphics device as its UI thread: every game runs on it.
         static readonly BlockingCollection<Action> uiThreadWork = StartUIThread();
+        static readonly List<Game1> keptGames = new List<Game1>();
         readonly ManualResetEventSlim stopped = new ManualResetEventSlim(false);
         int updatesLeft = 1;
         bool finished;
@@ -34,10 +36,12 @@ namespace GarneTra.Tests
         {
             uiThreadWork.Add(() =>
             {
-                // A game is not disposed: SDL_Quit would leave the next game's GL contexts to a closed display.
+                // A game is neither disposed nor finalized: SDL_Quit would leave the next game's GL contexts
+                // to a closed display, and a finalizer's would block on the UI thread's display.
                 try
                 {
                     Game = new Game1();
+                    keptGames.Add(Game);
                     AttachPad();
                     Game.Components.Add(new Stepper(Game, this));
                     Game.Run();
