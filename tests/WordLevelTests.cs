@@ -71,6 +71,27 @@ namespace GarneTra.Tests
         }
 
         [Fact]
+        public void WithTheMagnetTheRightPiecesFlyIntoTheRP()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.Tap(Keys.S);
+                game.Set("player.PUmagnet", true);
+                game.Call("LoadTextFileLevel", "Cat.lev");
+                game.Set("currentLevel.gameState", "play");
+                game.Frames(20);
+                game.Set("player.X", game.Get<float>("FentavexArray[0].X"));
+                game.Tap(Keys.A);
+                game.Set("player.X", 320f);
+                game.Tap(Keys.Y);
+
+                game.Until(() => game.Get<bool>("RParray[0].Complete"), 900);
+                game.Frames(1);
+                Assert.Equal(1, game.Get<int>("currentLevel.indexRP"));
+            }
+        }
+
+        [Fact]
         public void FinishingALevelMarksItsSlotAndTheDoorTakesThePlayerHome()
         {
             using (GameDriver game = Level("Cat"))
