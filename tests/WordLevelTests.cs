@@ -73,15 +73,9 @@ namespace GarneTra.Tests
         [Fact]
         public void WithTheMagnetTheRightPiecesFlyIntoTheRP()
         {
-            using (GameDriver game = new GameDriver())
+            using (GameDriver game = Level("Cat", true))
             {
-                game.Tap(Keys.S);
-                game.Set("player.PUmagnet", true);
-                game.Call("LoadTextFileLevel", "Cat.lev");
-                game.Set("currentLevel.gameState", "play");
-                game.Frames(20);
-                game.Set("player.X", game.Get<float>("FentavexArray[0].X"));
-                game.Tap(Keys.A);
+                PickUpFentavex(game, 0);
                 game.Set("player.X", 320f);
                 game.Tap(Keys.Y);
 
@@ -119,10 +113,11 @@ namespace GarneTra.Tests
         }
 
         // Starts the game and plays the level as the door would load it.
-        static GameDriver Level(string name)
+        static GameDriver Level(string name, bool magnet = false)
         {
             GameDriver game = new GameDriver();
             game.Tap(Keys.S);
+            game.Set("player.PUmagnet", magnet);
             game.Call("LoadTextFileLevel", name + ".lev");
             game.Set("currentLevel.gameState", "play");
             game.Frames(20);
