@@ -62,9 +62,13 @@ namespace GarneTra.Tests
             get { return finished; }
         }
 
-        // Lets the game run the given number of updates (and the draws between them).
+        // Lets the game run the given number of updates (and the draws between them); none once it has ended.
         public void Frames(int updates)
         {
+            if (finished)
+            {
+                return;
+            }
             updatesLeft = updates;
             gameTurn.Release();
             Wait();
