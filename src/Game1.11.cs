@@ -383,6 +383,7 @@ namespace GarneTra
         public string [] HelpConFindLetter(int bCursorX, int bCursorY)
         {
             string[] SoundCues = new string[3];
+            HelpConNum = 0; // the new letter's animation starts at its first frame
 
             switch (bCursorY)
             {

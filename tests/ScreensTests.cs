@@ -143,6 +143,20 @@ namespace GarneTra.Tests
         }
 
         [Fact]
+        public void ConstructionBoardStartsTheNextLettersAnimationWithinItsFrames()
+        {
+            using (GameDriver game = AtHelp())
+            {
+                game.TapPad(Buttons.A);
+                game.TapPad(Buttons.DPadDown);
+                Assert.Equal(6, game.Get<int>("player.HelpConFrames"));
+                game.Until(() => game.Get<int>("HelpConNum") == 5);
+                game.TapPad(Buttons.DPadDown);
+                Assert.InRange(game.Get<int>("HelpConNum"), 0, game.Get<int>("player.HelpConFrames") - 1);
+            }
+        }
+
+        [Fact]
         public void GraphemesBoardMovesItsCursorAndPlaysTheGraphemesCuesInTurn()
         {
             using (GameDriver game = AtHelp())
