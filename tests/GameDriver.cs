@@ -41,6 +41,8 @@ namespace GarneTra.Tests
                 try
                 {
                     Game = new Game1();
+                    // One update a tick, none caught up without SDL's events between: each update sees the input pushed before it.
+                    Game.MaxElapsedTime = Game.TargetElapsedTime;
                     keptGames.Add(Game);
                     AttachPad();
                     Game.Components.Add(new Stepper(Game, this));
