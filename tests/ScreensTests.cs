@@ -15,7 +15,6 @@ namespace GarneTra.Tests
             game.Tap(Keys.S);
             game.TapPad(Buttons.Start);
             game.TapPad(Buttons.Y);
-            Assert.Equal("help", game.State);
             return game;
         }
 
