@@ -32,7 +32,7 @@ namespace Microsoft.Xna.Framework.Media
         }
     }
 
-    public class VideoPlayer : IDisposable
+    public class VideoPlayer
     {
         Video video;
         Texture2D frame;
@@ -63,19 +63,11 @@ namespace Microsoft.Xna.Framework.Media
 
         public Texture2D GetTexture()
         {
-            if (frame == null || frame.Width != video.Width || frame.Height != video.Height)
+            if (frame == null)
             {
                 frame = new Texture2D(video.GraphicsDevice, video.Width, video.Height);
             }
             return frame;
-        }
-
-        public void Dispose()
-        {
-            if (frame != null)
-            {
-                frame.Dispose();
-            }
         }
     }
 }
