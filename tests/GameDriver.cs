@@ -86,6 +86,23 @@ namespace GarneTra.Tests
             }
         }
 
+        // Loads the level as the door's fade does and plays it until its Fentavex have landed.
+        public void PlayLevel(string file)
+        {
+            Call("LoadTextFileLevel", file);
+            Set("currentLevel.gameState", "play");
+            Frames(20);
+        }
+
+        // Marks every RP of the level built.
+        public void CompleteRPs()
+        {
+            for (int rp = 0; rp < Get<int>("currentLevel.totalRPs"); rp++)
+            {
+                Set("RParray[" + rp + "].Complete", true);
+            }
+        }
+
         public void Press(Keys key)
         {
             Sdl.PushKey(key, true);

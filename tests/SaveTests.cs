@@ -115,13 +115,8 @@ namespace GarneTra.Tests
         // Plays Cat with its RPs complete and presses A at its door.
         static void FinishCatAndTakeTheDoor(GameDriver game)
         {
-            game.Call("LoadTextFileLevel", "Cat.lev");
-            game.Set("currentLevel.gameState", "play");
-            game.Frames(20);
-            for (int rp = 0; rp < 3; rp++)
-            {
-                game.Set("RParray[" + rp + "].Complete", true);
-            }
+            game.PlayLevel("Cat.lev");
+            game.CompleteRPs();
             game.Set("player.X", 2 * 32f + 4);
             game.Press(Keys.A);
             game.Until(() => game.State != "play", 30);

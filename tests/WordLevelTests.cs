@@ -94,10 +94,7 @@ namespace GarneTra.Tests
                 game.Frames(5);
                 Assert.Equal("N", game.Get<string>("currentLevel.LevelComplete"));
 
-                for (int rp = 0; rp < 3; rp++)
-                {
-                    game.Set("RParray[" + rp + "].Complete", true);
-                }
+                game.CompleteRPs();
                 game.Frames(5);
                 Assert.Equal("Y", game.Get<string>("currentLevel.LevelComplete"));
 
@@ -118,9 +115,7 @@ namespace GarneTra.Tests
             GameDriver game = new GameDriver();
             game.Tap(Keys.S);
             game.Set("player.PUmagnet", magnet);
-            game.Call("LoadTextFileLevel", name + ".lev");
-            game.Set("currentLevel.gameState", "play");
-            game.Frames(20);
+            game.PlayLevel(name + ".lev");
             return game;
         }
 
