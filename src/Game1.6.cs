@@ -88,7 +88,7 @@ namespace GarneTra
                                             player.HoldState = 1;
                                         }
                                         FentavexArray[i].State = 1; //change state
-                                        FentavexArray[i].SoundNumber = FentavexArray[i].TotalSounds;
+                                        FentavexArray[i].SoundNumber = FentavexArray[i].TotalSounds - 1;
 
                                         //intro step
                                         if (player.PUblueprints)
@@ -227,7 +227,7 @@ namespace GarneTra
                                             player.HoldState = 1;
                                         }
                                         FentavexArray[i].State = 1; //change state
-                                        FentavexArray[i].SoundNumber = FentavexArray[i].TotalSounds;
+                                        FentavexArray[i].SoundNumber = FentavexArray[i].TotalSounds - 1;
 
                                         //intro step
                                         if (player.PUblueprints)
@@ -285,7 +285,7 @@ namespace GarneTra
                                             player.HoldState = 1;
                                         }
                                         FentavexArray[i].State = 1; //change state
-                                        FentavexArray[i].SoundNumber = FentavexArray[i].TotalSounds;
+                                        FentavexArray[i].SoundNumber = FentavexArray[i].TotalSounds - 1;
 
                                         //intro step
                                         if (player.PUblueprints)

@@ -71,6 +71,31 @@ namespace GarneTra.Tests
         }
 
         [Fact]
+        public void AFentavexPickedUpByAOneUpdatePressIsCheckedAgainstItsLastSound()
+        {
+            using (GameDriver game = Level("Cat"))
+            {
+                game.Set("player.X", game.Get<float>("FentavexArray[0].X"));
+                game.Pad(Buttons.A, true);
+                game.Frames(1);
+                game.Pad(Buttons.A, false);
+                game.Frames(2);
+                Assert.Equal(1, game.Get<int>("FentavexArray[0].State"));
+                game.Set("player.X", 800f);
+                game.Tap(Keys.Y);
+                game.Until(() => game.Get<int>("FentavexArray[0].State") == 1, 200);
+                game.Tap(Keys.B);
+                game.Frames(40);
+
+                // The RP asks for "c1"; a Fentavex that has not spoken yet stands for its last sound, "c2".
+                PlacePiece(game, 0, 0);
+                game.Until(() => game.Get<int>("currentLevel.totalCrescents") == 0, 30);
+                Assert.False(game.Finished);
+                Assert.Equal(1, game.Get<int>("RParray[0].Ordinality"));
+            }
+        }
+
+        [Fact]
         public void WithTheMagnetTheRightPiecesFlyIntoTheRP()
         {
             using (GameDriver game = Level("Cat", true))
