@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -54,10 +55,7 @@ namespace GarneTra.Tests
             using (GameDriver game = Level("Cat"))
             {
                 PickUpFentavex(game, 0);
-                game.Tap(Keys.Y);
-                game.Until(() => game.Get<int>("FentavexArray[0].State") == 1, 200);
-                game.Tap(Keys.B);
-                game.Frames(40);
+                SnorkleAndPutDown(game, 0);
 
                 PlacePiece(game, 0, 0);
                 game.Until(() => game.Get<int>("CresArray[0].State") == 3, 30);
@@ -75,17 +73,14 @@ namespace GarneTra.Tests
         {
             using (GameDriver game = Level("Cat"))
             {
-                game.Set("player.X", game.Get<float>("FentavexArray[0].X"));
-                game.Pad(Buttons.A, true);
-                game.Frames(1);
-                game.Pad(Buttons.A, false);
-                game.Frames(2);
-                Assert.Equal(1, game.Get<int>("FentavexArray[0].State"));
-                game.Set("player.X", 800f);
-                game.Tap(Keys.Y);
-                game.Until(() => game.Get<int>("FentavexArray[0].State") == 1, 200);
-                game.Tap(Keys.B);
-                game.Frames(40);
+                PickUpFentavex(game, 0, () =>
+                {
+                    game.Pad(Buttons.A, true);
+                    game.Frames(1);
+                    game.Pad(Buttons.A, false);
+                    game.Frames(2);
+                });
+                SnorkleAndPutDown(game, 0);
 
                 // The RP asks for "c1"; a Fentavex that has not spoken yet stands for its last sound, "c2".
                 PlacePiece(game, 0, 0);
@@ -147,10 +142,24 @@ namespace GarneTra.Tests
         // Picks the Fentavex up and carries it away from the RPs, where its pieces would fall on them.
         static void PickUpFentavex(GameDriver game, int index)
         {
+            PickUpFentavex(game, index, () => game.Tap(Keys.A));
+        }
+
+        static void PickUpFentavex(GameDriver game, int index, Action pressA)
+        {
             game.Set("player.X", game.Get<float>("FentavexArray[" + index + "].X"));
-            game.Tap(Keys.A);
+            pressA();
             Assert.Equal(1, game.Get<int>("FentavexArray[" + index + "].State"));
             game.Set("player.X", 800f);
+        }
+
+        // Snorkles the carried Fentavex and puts it down once its pieces have landed.
+        static void SnorkleAndPutDown(GameDriver game, int index)
+        {
+            game.Tap(Keys.Y);
+            game.Until(() => game.Get<int>("FentavexArray[" + index + "].State") == 1, 200);
+            game.Tap(Keys.B);
+            game.Frames(40);
         }
 
         // Picks the crescent up, turns it with L into the rotation category and drops it over the first RP.
