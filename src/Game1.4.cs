@@ -234,7 +234,7 @@ namespace GarneTra
 
             for (int count = 0; count < currentLevel.totalFentavex; count++)
             {
-                if (!((FentavexArray[count].X - currentMap.offsetx) > viewportRect.Width ^ (FentavexArray[count].X - currentMap.offsetx) < 0 ^ (FentavexArray[count].Y - currentMap.offsety) < 0 ^ (FentavexArray[count].Y - currentMap.offsety) > (viewportRect.Height)))
+                if (!((FentavexArray[count].X - currentMap.offsetx) > viewportRect.Width || (FentavexArray[count].X - currentMap.offsetx) < 0 || (FentavexArray[count].Y - currentMap.offsety) < 0 || (FentavexArray[count].Y - currentMap.offsety) > (viewportRect.Height)))
                 {
 
                     switch (FentavexArray[count].State)

@@ -133,7 +133,7 @@ namespace GarneTra
                 for (int count1 = -1; count1 < viewportHeight; count1++)
                 {
                     if (tileNumOfx + count2 < currentLevel.MapWidth && tileNumOfy + count1 < currentLevel.MapHeight
-                        && (tileNumOfx + count2 > 0) && (tileNumOfy + count1 > 0))
+                        && (tileNumOfx + count2 >= 0) && (tileNumOfy + count1 >= 0))
                     {
                         CurrentMapValue = currentLevel.MapArray[count2 + tileNumOfx, count1 + tileNumOfy];
 
@@ -372,7 +372,7 @@ namespace GarneTra
                 player.FacingLeft = true;
                 player.FacingRight = false;
             }
-            if ((joystick.ThumbSticks.Left.X == 1f) ^ joystick.DPad.Right == ButtonState.Pressed ^ keyboard.IsKeyDown(Keys.Right))    // ----->
+            if ((joystick.ThumbSticks.Left.X >= .8f) ^ joystick.DPad.Right == ButtonState.Pressed ^ keyboard.IsKeyDown(Keys.Right))    // ----->
             {
                 player.xspeed += 1.1f;
 
@@ -610,7 +610,7 @@ namespace GarneTra
                 KeyboardState keyboardState = Keyboard.GetState();
                 if (GamePad.GetState(player.controllingPlayer).Buttons.A == ButtonState.Pressed || keyboardState.IsKeyDown(Keys.A))
                 {
-                    if (player.HoldState == 0 && player.JumpState == false)
+                    if (player.HoldState == 0 && player.JumpState == false && currentLevel.gameState == "play")
                     {
 
                         //play effect
@@ -681,7 +681,10 @@ namespace GarneTra
                         AnimFrameNumDoor = 0;  //reset door anim
                         AnimLocTopLeftXDoor = (tile_column * 32) - (int)currentMap.offsetx;
                         
-                        currentLevel.gameState = "fade";
+                        if (currentLevel.gameState != "SaveFailed")
+                        {
+                            currentLevel.gameState = "fade";
+                        }
                     }
 
                 }

@@ -447,6 +447,8 @@ namespace GarneTra
                         }
                     }
                 }
+                //the pieces left move to the front, where the loops over totalCrescents and MakePieces look for them
+                System.Array.Copy(System.Array.FindAll(CresArray, piece => piece != null), CresArray, currentLevel.totalCrescents);
             }
 
             //linesegs
@@ -496,6 +498,8 @@ namespace GarneTra
                         }
                     }
                 }
+                //the pieces left move to the front, where the loops over totalLineSegs and MakePieces look for them
+                System.Array.Copy(System.Array.FindAll(LineSegArray, piece => piece != null), LineSegArray, currentLevel.totalLineSegs);
             }
         }
 

@@ -165,7 +165,7 @@ namespace GarneTra
                         break;
 
                     case (int)CrePieceStateEnum.PickedUp:
-                        if ((joystick.Triggers.Right != 0) || (joystick.Triggers.Left != 0) || (joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
+                        if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
                             float passedVector = 0f;
                             passedVector = (float)System.Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
@@ -497,7 +497,7 @@ namespace GarneTra
                         break;
 
                     case (int)LineSegPieceStateEnum.PickedUp:
-                        if ((joystick.Triggers.Right != 0) || (joystick.Triggers.Left != 0) || (joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
+                        if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
                             float passedVector = 0f;
                             passedVector = (float)System.Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));

@@ -343,7 +343,7 @@ namespace GarneTra
 					switch (rpsound)
 					{
 						case 1: RParray[rp].ReqSoundAsString = "ui1"; break;
-						case 2: RParray[rp].ReqSoundAsString = "ui1"; break;
+						case 2: RParray[rp].ReqSoundAsString = "ui2"; break;
 					}
 					break;
 

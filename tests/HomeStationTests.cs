@@ -54,6 +54,19 @@ namespace GarneTra.Tests
         }
 
         [Fact]
+        public void TheStickFarOverRunsAsFarRightAsLeft()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.Tap(Keys.S);
+                float left = Run(game, -29491);
+                float right = Run(game, 29490);
+                Assert.InRange(-left, 150f, 250f);
+                Assert.InRange(right, 150f, 250f);
+            }
+        }
+
+        [Fact]
         public void WallsStopThePlayer()
         {
             using (GameDriver game = new GameDriver())
@@ -66,6 +79,17 @@ namespace GarneTra.Tests
                 Assert.InRange(game.Get<float>("player.X"), 31f, 40f);
                 Assert.Equal(352f, game.Get<float>("player.Y"));
             }
+        }
+
+        // Pushes the left stick (0.9 of its way) from the middle of the station for 20 updates; gives how far the player went.
+        static float Run(GameDriver game, short stick)
+        {
+            game.Set("player.X", 2400f);
+            game.Axis(0, stick);
+            game.Frames(20);
+            game.Axis(0, 0);
+            game.Frames(20);
+            return game.Get<float>("player.X") - 2400f;
         }
     }
 }

@@ -40,6 +40,9 @@ namespace GarneTra.Tests
                 Assert.Equal(128f, game.Get<float>("player.X"));
                 Assert.Equal(352f, game.Get<float>("player.Y"));
                 Assert.Equal("phraseCycle", game.Get<Microsoft.Xna.Framework.Audio.Cue>("currentLevel.levelSounds[1]").Name);
+
+                game.Call("SetRPSound", 44, 2, 0);
+                Assert.Equal("ui2", game.Get<string>("RParray[0].ReqSoundAsString"));
             }
         }
 

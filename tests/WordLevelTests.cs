@@ -21,16 +21,25 @@ namespace GarneTra.Tests
                 game.Tap(Keys.S);
                 for (int i = 0; i < Levels.Length; i++)
                 {
-                    game.Set("player.X", DoorColumns[i] * 32f + 4);
-                    game.Press(Keys.A);
-                    game.Until(() => game.State == "fade", 5);
-                    game.Release(Keys.A);
-                    game.Until(() => game.State == "play", 200);
+                    EnterDoor(game, i);
                     Assert.Equal(Levels[i] + ".lev", game.Get<string>("currentLevel.LevelTitle"));
 
                     game.Call("LoadTextFileLevel", "home.lev");
                     game.Set("currentLevel.gameState", "play");
                 }
+            }
+        }
+
+        [Fact]
+        public void ADoorTwoTilesHighOpensOnceAnUpdate()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.Tap(Keys.S);
+                // The player's side checks meet both tiles of the door in the same update.
+                game.Get<int[,]>("currentLevel.MapArray")[DoorColumns[0], 11] = 51;
+                EnterDoor(game, 0);
+                Assert.Equal("Cat.lev", game.Get<string>("currentLevel.LevelTitle"));
             }
         }
 
@@ -91,6 +100,24 @@ namespace GarneTra.Tests
         }
 
         [Fact]
+        public void TheTriggersKeepTurningAHeldPieceWhileTheRightStickRests()
+        {
+            using (GameDriver game = Level("Cat"))
+            {
+                PickUpFentavex(game, 0);
+                SnorkleAndPutDown(game, 0);
+                TurnWithTrigger(game, "CresArray[0]", 5);
+            }
+            // Tab's first Fentavex, "t", gives line segments alone.
+            using (GameDriver game = Level("Tab"))
+            {
+                PickUpFentavex(game, 0);
+                SnorkleAndPutDown(game, 0);
+                TurnWithTrigger(game, "LineSegArray[0]", 4);
+            }
+        }
+
+        [Fact]
         public void WithTheMagnetTheRightPiecesFlyIntoTheRP()
         {
             using (GameDriver game = Level("Cat", true))
@@ -129,6 +156,16 @@ namespace GarneTra.Tests
             }
         }
 
+        // Walks onto the home station's door of the level and opens it with A.
+        static void EnterDoor(GameDriver game, int level)
+        {
+            game.Set("player.X", DoorColumns[level] * 32f + 4);
+            game.Press(Keys.A);
+            game.Until(() => game.State == "fade", 5);
+            game.Release(Keys.A);
+            game.Until(() => game.State == "play", 200);
+        }
+
         // Starts the game and plays the level as the door would load it.
         static GameDriver Level(string name, bool magnet = false)
         {
@@ -160,6 +197,20 @@ namespace GarneTra.Tests
             game.Until(() => game.Get<int>("FentavexArray[" + index + "].State") == 1, 200);
             game.Tap(Keys.B);
             game.Frames(40);
+        }
+
+        // Picks the piece up and holds the pad's trigger (axis 4 left, 5 right): the piece goes on turning.
+        static void TurnWithTrigger(GameDriver game, string piece, int trigger)
+        {
+            game.Set("player.X", game.Get<float>(piece + ".X"));
+            game.Tap(Keys.A);
+            Assert.Equal(2, game.Get<int>(piece + ".State"));
+            game.Axis(trigger, short.MaxValue);
+            game.Frames(2);
+            float turned = game.Get<float>(piece + ".Rotation");
+            game.Frames(5);
+            Assert.NotEqual(turned, game.Get<float>(piece + ".Rotation"));
+            game.Axis(trigger, short.MinValue);
         }
 
         // Picks the crescent up, turns it with L into the rotation category and drops it over the first RP.
