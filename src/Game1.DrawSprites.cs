@@ -16,7 +16,7 @@ namespace GarneTra
             if (player.LevelSaveArray[1] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(640 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -24,7 +24,7 @@ namespace GarneTra
             if (player.LevelSaveArray[2] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(928 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -33,7 +33,7 @@ namespace GarneTra
             if (player.LevelSaveArray[3] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(1152 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -41,7 +41,7 @@ namespace GarneTra
             if (player.LevelSaveArray[4] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(1376 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -50,7 +50,7 @@ namespace GarneTra
             if (player.LevelSaveArray[5] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(1600 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -60,7 +60,7 @@ namespace GarneTra
             if (player.LevelSaveArray[6] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(1824 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -68,7 +68,7 @@ namespace GarneTra
             if (player.LevelSaveArray[7] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(2080 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -77,7 +77,7 @@ namespace GarneTra
             if (player.LevelSaveArray[8] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(2304 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -87,7 +87,7 @@ namespace GarneTra
             if (player.LevelSaveArray[9] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(2528 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -96,7 +96,7 @@ namespace GarneTra
             if (player.LevelSaveArray[10] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(2784 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -105,7 +105,7 @@ namespace GarneTra
             if (player.LevelSaveArray[11] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(2912 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -115,7 +115,7 @@ namespace GarneTra
             if (player.LevelSaveArray[12] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(3040 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -124,7 +124,7 @@ namespace GarneTra
             if (player.LevelSaveArray[13] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(3264 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -134,7 +134,7 @@ namespace GarneTra
             if (player.LevelSaveArray[14] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(3392 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -142,7 +142,7 @@ namespace GarneTra
             if (player.LevelSaveArray[15] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(3520 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -150,7 +150,7 @@ namespace GarneTra
             if (player.LevelSaveArray[16] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(3680 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -158,7 +158,7 @@ namespace GarneTra
             if (player.LevelSaveArray[17] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(3808 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -167,7 +167,7 @@ namespace GarneTra
             if (player.LevelSaveArray[18] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(4032 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -176,7 +176,7 @@ namespace GarneTra
             if (player.LevelSaveArray[19] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(4160 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -185,7 +185,7 @@ namespace GarneTra
             if (player.LevelSaveArray[20] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(4288 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -194,7 +194,7 @@ namespace GarneTra
             if (player.LevelSaveArray[21] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(4448 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -203,7 +203,7 @@ namespace GarneTra
             if (player.LevelSaveArray[22] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(4640 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -212,7 +212,7 @@ namespace GarneTra
             if (player.LevelSaveArray[23] == 1)
             {
 
-                Rectangle sourceRect = new Rectangle((int)77, (int)257, 30, 30);
+                Rectangle sourceRect = new Rectangle(77, 257, 30, 30);
                 Vector2 checkmarkLoc = new Vector2(4896 - currentMap.offsetx, 16 * 18 - currentMap.offsety);
                 spriteBatch.Draw(tileSheet, checkmarkLoc, sourceRect, Color.White);
             }
@@ -461,7 +461,7 @@ namespace GarneTra
                         }
                         else
                         {
-                            loadRect = new Rectangle((int)128, (int)0, 128, 128);
+                            loadRect = new Rectangle(128, 0, 128, 128);
 
 
                         }
@@ -533,7 +533,7 @@ namespace GarneTra
                         else
                         {
 
-                            loadRect = new Rectangle((int)32, (int)30, 32, 97);
+                            loadRect = new Rectangle(32, 30, 32, 97);
 
                             destRect = new Rectangle((int)(LineSegArray[count].X - currentMap.offsetx), (int)(LineSegArray[count].Y - currentMap.offsety), 32, 97);
                             offsetV = new Vector2( 16, 48);

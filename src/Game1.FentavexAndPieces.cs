@@ -52,7 +52,7 @@ namespace GarneTra
                             FentavexArray[i].X += FentavexArray[i].SpeedX;
                             if ((FentavexArray[i].X % 32) < 3)
                             {
-                                FentavexArray[i].GlobalX = (float)FentavexArray[i].GlobalX + ((float)FentavexArray[i].SpeedX / 4);
+                                FentavexArray[i].GlobalX = FentavexArray[i].GlobalX + (FentavexArray[i].SpeedX / 4);
                             }
 
                             int result = TileCheck(FentavexArray[i].X + 8, FentavexArray[i].Y + 64);
