@@ -93,8 +93,7 @@ namespace GarneTra
                 StreamWriter sw = new StreamWriter(FentavexSaveStream);
                 for (int i = 0; i < lsavearray.Length; i++)
                 {
-                    String StringArray = Convert.ToString(lsavearray[i]);
-                    sw.WriteLine(StringArray);
+                    sw.WriteLine(Convert.ToString(lsavearray[i]));
                 }
                 sw.Close();
                 FentavexSaveStream.Close();
@@ -109,8 +108,7 @@ namespace GarneTra
                 StreamWriter sw = new StreamWriter(FentavexSaveStream);
                 for (int i = 0; i < lsavearray.Length; i++)
                 {
-                    String StringArray = Convert.ToString(lsavearray[i]);
-                    sw.WriteLine(StringArray);
+                    sw.WriteLine(Convert.ToString(lsavearray[i]));
                 } // end for
                 sw.Close();
                 FentavexSaveStream.Close();
@@ -152,9 +150,7 @@ namespace GarneTra
 
                 for (int i = 0; i < lloadarray.Length; i++)
                 {
-                    String Temp = sr.ReadLine();
-                    int inttemp = Convert.ToInt32(Temp);
-                    lloadarray[i] = inttemp;
+                    lloadarray[i] = Convert.ToInt32(sr.ReadLine());
                 }
                 sr.Close();
                 FentavexSaveStream.Close();

@@ -254,8 +254,7 @@ namespace GarneTra
                         HelpConElapsed += m_ElapsedSeconds;
                         if (HelpConElapsed >= m_AnimFrameDelayPlayer * player.HelpConSpeed)
                         {
-                            int numConsts = player.HelpConFrames;
-                            HelpConNum = (HelpConNum + 1) % numConsts;
+                            HelpConNum = (HelpConNum + 1) % player.HelpConFrames;
                             HelpConElapsed = 0; // reset
                         }
 

@@ -167,8 +167,7 @@ namespace GarneTra
                     case (int)CrePieceStateEnum.PickedUp:
                         if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
-                            float passedVector = 0f;
-                            passedVector = (float)System.Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
+                            float passedVector = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
                             CresArray[i].Rotation = passedVector + ((float)Math.PI / 2);
                             if (CresArray[i].Rotation < 0f)
                             {
@@ -499,8 +498,7 @@ namespace GarneTra
                     case (int)LineSegPieceStateEnum.PickedUp:
                         if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
-                            float passedVector = 0f;
-                            passedVector = (float)System.Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
+                            float passedVector = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
                             LineSegArray[i].Rotation = passedVector - ((float)Math.PI / 2);
                             if (LineSegArray[i].Rotation < 0f)
                             {
