@@ -451,7 +451,7 @@ namespace GarneTra
                 if (CresPieceOnScreen(count))
                 {
 
-                    if (CresArray[count].State != 0)
+                    if (CresArray[count].State != (int)CrePieceStateEnum.Waiting)
                     {
                         Rectangle loadRect;
                         float rotation = CresArray[count].Rotation;
@@ -477,7 +477,7 @@ namespace GarneTra
                             Rectangle DotDestRect = new Rectangle((int)(CresArray[count].DotX - currentMap.offsetx), (int)(CresArray[count].DotY - currentMap.offsety), 32, 32);
                             spriteBatch.Draw(imageLine, DotDestRect, loadRect2, Color.White);
                         }
-                        if ((CresArray[count].State == 4) && (CresArray[count].ColDetecX > 200) && (CresArray[count].ColDetecY > 200))
+                        if ((CresArray[count].State == (int)CrePieceStateEnum.Magnetized) && (CresArray[count].ColDetecX > 200) && (CresArray[count].ColDetecY > 200))
                         {
 
                             Color modulate = Color.White;
@@ -492,7 +492,7 @@ namespace GarneTra
 
 
                         }
-                        if (CresArray[count].State == 2 || (CresArray[count].State == 4))
+                        if (CresArray[count].State == (int)CrePieceStateEnum.PickedUp || (CresArray[count].State == (int)CrePieceStateEnum.Magnetized))
                         {
                             if ((CresArray[count].ColDetecX > 200) && (CresArray[count].ColDetecY > 200))
                             {
@@ -517,7 +517,7 @@ namespace GarneTra
                 if (LineSegPieceOnScreen(count))
                 {
 
-                    if (LineSegArray[count].State != 0)
+                    if (LineSegArray[count].State != (int)LineSegPieceStateEnum.Waiting)
                     {
                         Rectangle loadRect;
                         Rectangle destRect;
@@ -551,7 +551,7 @@ namespace GarneTra
                             Rectangle DotDestRect = new Rectangle((int)(LineSegArray[count].DotX - currentMap.offsetx), (int)(LineSegArray[count].DotY - currentMap.offsety), 32, 32);
                             spriteBatch.Draw(imageLine, DotDestRect, loadRect2, Color.White);
                         }
-                        if ((LineSegArray[count].State == 4) && (LineSegArray[count].ColDetecX > 200) && (LineSegArray[count].ColDetecY > 200))
+                        if ((LineSegArray[count].State == (int)LineSegPieceStateEnum.Magnetized) && (LineSegArray[count].ColDetecX > 200) && (LineSegArray[count].ColDetecY > 200))
                         {
 
                             Vector2 Flamingloc = new Vector2((LineSegArray[count].ColDetecX + 5) - currentMap.offsetx, (LineSegArray[count].ColDetecY + 5) - currentMap.offsety);
@@ -560,7 +560,7 @@ namespace GarneTra
                             modulate.A = 122;
                             spriteBatch.Draw(tileSheet, Flamingloc, loadRect1, modulate);
                         }
-                        if ((LineSegArray[count].State == 2) && LineSegArray[count].RotationCategory != 20 && (LineSegArray[count].ColDetecX > 200) && (LineSegArray[count].ColDetecY > 200))
+                        if ((LineSegArray[count].State == (int)LineSegPieceStateEnum.PickedUp) && LineSegArray[count].RotationCategory != 20 && (LineSegArray[count].ColDetecX > 200) && (LineSegArray[count].ColDetecY > 200))
                         {
                             Vector2 Flamingloc = new Vector2((LineSegArray[count].ColDetecX + 5) - currentMap.offsetx, (LineSegArray[count].ColDetecY + 5) - currentMap.offsety);
                             Rectangle loadRect1 = new Rectangle(220, 220, 20, 20);

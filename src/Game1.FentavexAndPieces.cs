@@ -402,7 +402,7 @@ namespace GarneTra
             {
                 for (int cres = 0; cres < oldTotalCrescents; cres++)
                 {
-                    if (CresArray[cres].State != 3)
+                    if (CresArray[cres].State != (int)CrePieceStateEnum.Snapped)
                     {//dead
                         squitchPieces[currentLevel.totalSquitch] = new Squitch();
                         squitchPieces[currentLevel.totalSquitch].x = CresArray[cres].X;
@@ -414,10 +414,10 @@ namespace GarneTra
                         currentLevel.totalSquitch++;
                         currentLevel.totalCrescents--;
                         CresArray[cres] = null;
-                        if (!currentLevel.levelSounds[2].IsPlaying)
+                        if (!currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].IsPlaying)
                         {//tune sound effect for dying squitch
-                            currentLevel.levelSounds[2] = soundBank.GetCue("sparks");
-                            currentLevel.levelSounds[2].Play();
+                            currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks] = soundBank.GetCue("sparks");
+                            currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].Play();
                         }
                     }
                     else
@@ -438,10 +438,10 @@ namespace GarneTra
                             currentLevel.totalCrescents--;
                             RParray[currentLevel.indexRP].Ordinality = RParray[currentLevel.indexRP].Ordinality - 1;//decrease ordinality
                             {//tune sound effect for dying squitch
-                                if (!currentLevel.levelSounds[2].IsPlaying)
+                                if (!currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].IsPlaying)
                                 {//tune sound effect for dying squitch
-                                    currentLevel.levelSounds[2] = soundBank.GetCue("sparks");
-                                    currentLevel.levelSounds[2].Play();
+                                    currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks] = soundBank.GetCue("sparks");
+                                    currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].Play();
                                 }
                             }
                         }
@@ -456,7 +456,7 @@ namespace GarneTra
             {
                 for (int line = 0; line < oldTotalLineSegs; line++)
                 {
-                    if (LineSegArray[line].State != 3)
+                    if (LineSegArray[line].State != (int)LineSegPieceStateEnum.Snapped)
                     {//dead
 
                         squitchLineSegs[currentLevel.totalSquitchLineSegs] = new Squitch();
@@ -469,10 +469,10 @@ namespace GarneTra
                         currentLevel.totalSquitchLineSegs++;
                         LineSegArray[line] = null;
                         currentLevel.totalLineSegs--;
-                        if (!currentLevel.levelSounds[2].IsPlaying)
+                        if (!currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].IsPlaying)
                         {//tune sound effect for dying squitch
-                            currentLevel.levelSounds[2] = soundBank.GetCue("sparks");
-                            currentLevel.levelSounds[2].Play();
+                            currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks] = soundBank.GetCue("sparks");
+                            currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].Play();
                         }
                     }
                     else
@@ -490,10 +490,10 @@ namespace GarneTra
                             LineSegArray[line] = null;
                             currentLevel.totalLineSegs--;
                             RParray[currentLevel.indexRP].Ordinality = RParray[currentLevel.indexRP].Ordinality - 1;//decrease ordinality
-                            if (!currentLevel.levelSounds[2].IsPlaying)
+                            if (!currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].IsPlaying)
                             {//tune sound effect for dying squitch
-                                currentLevel.levelSounds[2] = soundBank.GetCue("sparks");
-                                currentLevel.levelSounds[2].Play();
+                                currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks] = soundBank.GetCue("sparks");
+                                currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks].Play();
                             }
                         }
                     }
@@ -513,8 +513,8 @@ namespace GarneTra
                 CresArray[cres].GlobalX = player.X / 32;
                 CresArray[cres].GlobalY = player.Y / 32;
                 CresArray[cres].Shape = 1;
-                CresArray[cres].Rotation = (float)random.NextDouble() * 6.2831855f;
-                CresArray[cres].State = 0;
+                CresArray[cres].Rotation = (float)random.NextDouble() * MathHelper.TwoPi;
+                CresArray[cres].State = (int)CrePieceStateEnum.Waiting;
                 CresArray[cres].Flipped = false;
             }
 
@@ -526,8 +526,8 @@ namespace GarneTra
                 LineSegArray[line].GlobalX = player.X / 32;
                 LineSegArray[line].GlobalY = player.Y / 32;
                 LineSegArray[line].Shape = 2;
-                LineSegArray[line].Rotation = (float)random.NextDouble() * 6.2831855f;
-                LineSegArray[line].State = 0;
+                LineSegArray[line].Rotation = (float)random.NextDouble() * MathHelper.TwoPi;
+                LineSegArray[line].State = (int)LineSegPieceStateEnum.Waiting;
             }
         }
 

@@ -276,7 +276,7 @@ namespace GarneTra
 
                     currentLevel.levelSounds[0] = soundBank.GetCue("goodjob"); // goodjob is currentLevel.levelSoundsArray[0]
                     currentLevel.levelSounds[1] = soundBank.GetCue(currentLevel.PhraseString); // phrase one is currentLevel.levelSoundsArray[1];
-                    currentLevel.levelSounds[2] = soundBank.GetCue("sparks"); // squitch sounds is currentLevel.levelSoundsArray[2]
+                    currentLevel.levelSounds[(int)LevelSoundsEnum.Sparks] = soundBank.GetCue("sparks"); // squitch sounds is currentLevel.levelSoundsArray[2]
                     currentLevel.levelSounds[3] = soundBank.GetCue("doorOpenSound");
 
                     currentMap = new MapClass(0, 0, 0, 0);

@@ -168,10 +168,10 @@ namespace GarneTra
                         if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
                             float passedVector = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
-                            CresArray[i].Rotation = passedVector + ((float)Math.PI / 2);
+                            CresArray[i].Rotation = passedVector + MathHelper.PiOver2;
                             if (CresArray[i].Rotation < 0f)
                             {
-                                CresArray[i].Rotation = ((float)Math.PI * 2) - Math.Abs(CresArray[i].Rotation);
+                                CresArray[i].Rotation = MathHelper.TwoPi - Math.Abs(CresArray[i].Rotation);
                             }
                             if (joystick.ThumbSticks.Right.Y > 0)
                             {
@@ -204,7 +204,7 @@ namespace GarneTra
                                 CresArray[i].Flipped = true;
                             }
                             CresArray[i].Rotation += 0.1f;
-                            if (CresArray[i].Rotation > ((float)Math.PI * 2))
+                            if (CresArray[i].Rotation > MathHelper.TwoPi)
                             {
                                 CresArray[i].Rotation = 0f;
                             }
@@ -220,7 +220,7 @@ namespace GarneTra
                             CresArray[i].Rotation -= 0.1f;
                             if (CresArray[i].Rotation < 0f)
                             {
-                                CresArray[i].Rotation = (float)Math.PI * 2;
+                                CresArray[i].Rotation = MathHelper.TwoPi;
                             }
                         }
 
@@ -499,10 +499,10 @@ namespace GarneTra
                         if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
                             float passedVector = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
-                            LineSegArray[i].Rotation = passedVector - ((float)Math.PI / 2);
+                            LineSegArray[i].Rotation = passedVector - MathHelper.PiOver2;
                             if (LineSegArray[i].Rotation < 0f)
                             {
-                                LineSegArray[i].Rotation = ((float)Math.PI * 2) - Math.Abs(LineSegArray[i].Rotation);
+                                LineSegArray[i].Rotation = MathHelper.TwoPi - Math.Abs(LineSegArray[i].Rotation);
                             }
 
                         }
@@ -510,7 +510,7 @@ namespace GarneTra
                         if ((joystick.Triggers.Right > 0.8f) || (keyboard.IsKeyDown(Keys.R)))
                         {
                             LineSegArray[i].Rotation += 0.1f;
-                            if (LineSegArray[i].Rotation > ((float)Math.PI * 2))
+                            if (LineSegArray[i].Rotation > MathHelper.TwoPi)
                             {
                                 LineSegArray[i].Rotation = 0f;
                             }
@@ -521,7 +521,7 @@ namespace GarneTra
                             LineSegArray[i].Rotation -= 0.1f;
                             if (LineSegArray[i].Rotation < 0f)
                             {
-                                LineSegArray[i].Rotation = (float)Math.PI * 2;
+                                LineSegArray[i].Rotation = MathHelper.TwoPi;
                             }
                         }
 
