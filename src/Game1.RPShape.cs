@@ -30,14 +30,14 @@ namespace GarneTra
         public int SetRPShape(int passedPhonic, int passedOrdinality){
         // Phonics run from 1 to 70 with no gaps. Each section nests its own switch on the position
         // and ends with a break after it; C# requires that break because an unmatched position
-        // leaves the inner switch without returning. The same angle literals recur across
-        // sections: 0, 1.570796326 (π/2 at float precision), (float)Math.PI or the equal literal
-        // 3.14159274, 4.712388980384689673 (3π/2, cut to float precision when stored), and the
-        // values 0.683189, 5.583186, 0.69 and 5.5. Every entry writes its own copy of its literal.
+        // leaves the inner switch without returning. The same angles recur across sections: 0,
+        // MathHelper.PiOver2, MathHelper.Pi, 4.712388980384689673 (3π/2, cut to float precision
+        // when stored), and the values 0.683189, 5.583186, 0.69 and 5.5. Every entry writes its
+        // own copy of its angle.
         switch(passedPhonic) {
             // Phonic 1 covers positions 1 to 5. Positions 1 and 2 give shape 2 at angle 0 and
             // position 3 gives shape 1 at 0; positions 4 and 5 give shape 1 at π/2 and at π. For
-            // example, SetRPShape(1, 4) writes 1.570796326 and returns 1, while SetRPShape(1, 6)
+            // example, SetRPShape(1, 4) writes π/2 and returns 1, while SetRPShape(1, 6)
             // matches no inner case, breaks out and returns 0.
             case 1: 
             { 
@@ -75,20 +75,13 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            // 1.570796326f is rounded when stored to the float nearest π/2, so it
-                            // has the same effect as (float)(Math.PI / 2). This literal and
-                            // 4.712388980384689673f are typed out in each entry, so changing one
-                            // of these angles means editing every copy.
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
                     case 5:
                         {
-                            // (float)Math.PI narrows the double constant to float, which gives
-                            // 3.14159274, the same value written directly as a literal in phonics
-                            // 12 and 63.
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -119,7 +112,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -145,7 +138,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -215,7 +208,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -233,7 +226,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -290,7 +283,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -412,10 +405,7 @@ namespace GarneTra
                         }
                 } break; 
             } 
-            // Phonic 12 matches phonic 1 entry for entry. The only difference in the source is the
-            // literal 3.14159274f at position 5 in place of (float)Math.PI. Both produce the same
-            // float, so SetRPShape(12, n) and SetRPShape(1, n) leave the piece in the same state
-            // and return the same code for every n.
+            // Phonic 12 matches phonic 1 entry for entry.
             case 12: 
             { 
                 switch(passedOrdinality) {
@@ -439,16 +429,13 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
                     case 5:
                         {
-                            // 3.14159274f is the float nearest π and equals the (float)Math.PI
-                            // used elsewhere, so swapping one spelling for the other changes no
-                            // result.
-                            RParray[currentLevel.indexRP].Rotation = 3.14159274f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -474,7 +461,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -492,7 +479,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -504,7 +491,7 @@ namespace GarneTra
                         }
                     case 8:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -556,7 +543,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -720,7 +707,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -758,7 +745,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -799,13 +786,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -824,7 +811,7 @@ namespace GarneTra
                         }
                     case 2:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -861,7 +848,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -917,7 +904,7 @@ namespace GarneTra
                         }
                     case 2:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -943,7 +930,7 @@ namespace GarneTra
             } 
             // Phonic 30 has ten positions in three runs. First come four shape-2 entries
             // alternating 5.583186 and 0.683189, then four shape-1 entries at 0, 3π/2, π and π/2,
-            // then shape 2 and shape 1 at 0. SetRPShape(30, 8) therefore writes 1.570796326 and
+            // then shape 2 and shape 1 at 0. SetRPShape(30, 8) therefore writes π/2 and
             // returns 1.
             case 30: 
             { 
@@ -986,13 +973,13 @@ namespace GarneTra
                         }
                     case 7:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 8:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -1036,7 +1023,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1054,7 +1041,7 @@ namespace GarneTra
                         }
                     case 7:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1100,7 +1087,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1156,7 +1143,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1180,7 +1167,7 @@ namespace GarneTra
                         }
                     case 8:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1249,7 +1236,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1300,7 +1287,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1337,13 +1324,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -1392,13 +1379,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -1410,7 +1397,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1441,13 +1428,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -1490,13 +1477,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -1527,7 +1514,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1582,7 +1569,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1600,7 +1587,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1637,7 +1624,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1681,7 +1668,7 @@ namespace GarneTra
                         }
                     case 2:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1718,13 +1705,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -1744,13 +1731,13 @@ namespace GarneTra
                         }
                     case 7:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 8:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -1775,7 +1762,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1842,7 +1829,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1860,7 +1847,7 @@ namespace GarneTra
                         }
                     case 9:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1892,7 +1879,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1910,7 +1897,7 @@ namespace GarneTra
                         }
                     case 7:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1941,7 +1928,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -1983,7 +1970,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2042,7 +2029,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2060,7 +2047,7 @@ namespace GarneTra
                         }
                     case 7:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2096,13 +2083,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -2195,13 +2182,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -2219,7 +2206,7 @@ namespace GarneTra
                         }
                     case 7:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2256,7 +2243,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2304,7 +2291,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2347,7 +2334,7 @@ namespace GarneTra
                         }
                     case 5:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2379,7 +2366,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2397,7 +2384,7 @@ namespace GarneTra
                         }
                     case 7:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2453,7 +2440,7 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2477,7 +2464,7 @@ namespace GarneTra
                         }
                     case 8:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2495,7 +2482,7 @@ namespace GarneTra
                         }
                     case 11:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2592,7 +2579,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2610,7 +2597,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2677,8 +2664,7 @@ namespace GarneTra
                         }
                 } break; 
             } 
-            // Phonic 63 opens with phonic 12's five entries, including the same 3.14159274 literal
-            // at position 5, and continues with codes 2, 2, 1, 2 at 0.
+            // Phonic 63 opens with phonic 12's five entries and continues with codes 2, 2, 1, 2 at 0.
             case 63: 
             { 
                 switch(passedOrdinality) {
@@ -2702,13 +2688,13 @@ namespace GarneTra
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
                     case 5:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 3.14159274f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2759,7 +2745,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2789,7 +2775,7 @@ namespace GarneTra
                         }
                     case 8:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2807,7 +2793,7 @@ namespace GarneTra
                         }
                     case 11:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2833,7 +2819,7 @@ namespace GarneTra
                         }
                     case 15:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2858,13 +2844,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -2888,7 +2874,7 @@ namespace GarneTra
                         }
                     case 8:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2913,7 +2899,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -2931,7 +2917,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -3006,7 +2992,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -3036,7 +3022,7 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -3068,13 +3054,13 @@ namespace GarneTra
                         }
                     case 3:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
                     case 4:
                         {
-                            RParray[currentLevel.indexRP].Rotation = 1.570796326f;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.PiOver2;
                             return 1;
 
                         }
@@ -3086,7 +3072,7 @@ namespace GarneTra
                         }
                     case 6:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -3110,7 +3096,7 @@ namespace GarneTra
                         }
                     case 10:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
@@ -3128,7 +3114,7 @@ namespace GarneTra
                         }
                     case 13:
                         {
-                            RParray[currentLevel.indexRP].Rotation = (float)Math.PI;
+                            RParray[currentLevel.indexRP].Rotation = MathHelper.Pi;
                             return 1;
 
                         }
