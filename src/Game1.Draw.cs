@@ -60,7 +60,7 @@ namespace GarneTra
                 #region "pause"
                 case "pause":
                     {
-                        Vector2 playerPosition = new Vector2(viewportRect.Right / 2 - 200, viewportRect.Bottom / 2 - 150);
+                        Vector2 textPosition = new Vector2(viewportRect.Right / 2 - 200, viewportRect.Bottom / 2 - 150);
 
                         spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
                         ScrollMap(spriteBatch);
@@ -77,14 +77,14 @@ namespace GarneTra
                         Color colorOp2 = new Color(colorOp);
                         spriteBatch.Draw(tileSheet, destinationRect, replicatedRect, colorOp2);
 
-                        spriteBatch.DrawString(spriteFont, "Paused", playerPosition, Color.Yellow);
-                        playerPosition.X = playerPosition.X + 30;
-                        playerPosition.Y = playerPosition.Y + 50;
-                        spriteBatch.DrawString(spriteFont, "press Start button or", playerPosition, Color.GreenYellow);
-                        playerPosition.Y = playerPosition.Y + 50;
-                        spriteBatch.DrawString(spriteFont, "A to continue", playerPosition, Color.GreenYellow);
-                        playerPosition.Y = playerPosition.Y + 50;
-                        spriteBatch.DrawString(spriteFont, "Y for Help", playerPosition, Color.Yellow);
+                        spriteBatch.DrawString(spriteFont, "Paused", textPosition, Color.Yellow);
+                        textPosition.X = textPosition.X + 30;
+                        textPosition.Y = textPosition.Y + 50;
+                        spriteBatch.DrawString(spriteFont, "press Start button or", textPosition, Color.GreenYellow);
+                        textPosition.Y = textPosition.Y + 50;
+                        spriteBatch.DrawString(spriteFont, "A to continue", textPosition, Color.GreenYellow);
+                        textPosition.Y = textPosition.Y + 50;
+                        spriteBatch.DrawString(spriteFont, "Y for Help", textPosition, Color.Yellow);
 
                         spriteBatch.End();
                     }
@@ -94,7 +94,7 @@ namespace GarneTra
                 #region "SaveFailed"
                 case "SaveFailed":
                     {
-                        Vector2 playerPosition = new Vector2(viewportRect.Right / 2 - 200, viewportRect.Bottom / 2 - 150);
+                        Vector2 textPosition = new Vector2(viewportRect.Right / 2 - 200, viewportRect.Bottom / 2 - 150);
 
                         spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
                         ScrollMap(spriteBatch);
@@ -111,12 +111,12 @@ namespace GarneTra
                         Color colorOp2 = new Color(colorOp);
                         spriteBatch.Draw(tileSheet, destinationRect, replicatedRect, colorOp2);
 
-                        spriteBatch.DrawString(spriteFont, "Unable To Save/Load", playerPosition, Color.Yellow);
-                        playerPosition.X = playerPosition.X + 30;
-                        playerPosition.Y = playerPosition.Y + 50;
-                        spriteBatch.DrawString(spriteFont, "Could not save/load game data", playerPosition, Color.GreenYellow);
-                        playerPosition.Y = playerPosition.Y + 50;
-                        spriteBatch.DrawString(spriteFont, "press A to continue", playerPosition, Color.GreenYellow);
+                        spriteBatch.DrawString(spriteFont, "Unable To Save/Load", textPosition, Color.Yellow);
+                        textPosition.X = textPosition.X + 30;
+                        textPosition.Y = textPosition.Y + 50;
+                        spriteBatch.DrawString(spriteFont, "Could not save/load game data", textPosition, Color.GreenYellow);
+                        textPosition.Y = textPosition.Y + 50;
+                        spriteBatch.DrawString(spriteFont, "press A to continue", textPosition, Color.GreenYellow);
 
                         spriteBatch.End();
                     }
@@ -323,7 +323,7 @@ namespace GarneTra
                 #region "quit"
                 case "quit":
                     {
-                        Vector2 playerPosition = new Vector2(viewportRect.Right / 2 - 200, viewportRect.Bottom / 2 - 150);
+                        Vector2 textPosition = new Vector2(viewportRect.Right / 2 - 200, viewportRect.Bottom / 2 - 150);
 
                         spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);
                         ScrollMap(spriteBatch);
@@ -340,12 +340,12 @@ namespace GarneTra
                         Color colorOp2 = new Color(colorOp);
                         spriteBatch.Draw(tileSheet, destinationRect, replicatedRect, colorOp2);
 
-                        spriteBatch.DrawString(spriteFont, "Quit to XBOX 360 Dashboard?", playerPosition, Color.Yellow);
-                        playerPosition.X = playerPosition.X + 30;
-                        playerPosition.Y = playerPosition.Y + 50;
-                        spriteBatch.DrawString(spriteFont, "A Button to Quit,", playerPosition, Color.GreenYellow);
-                        playerPosition.Y = playerPosition.Y + 50;
-                        spriteBatch.DrawString(spriteFont, "B Button to Cancel", playerPosition, Color.MediumVioletRed);
+                        spriteBatch.DrawString(spriteFont, "Quit to XBOX 360 Dashboard?", textPosition, Color.Yellow);
+                        textPosition.X = textPosition.X + 30;
+                        textPosition.Y = textPosition.Y + 50;
+                        spriteBatch.DrawString(spriteFont, "A Button to Quit,", textPosition, Color.GreenYellow);
+                        textPosition.Y = textPosition.Y + 50;
+                        spriteBatch.DrawString(spriteFont, "B Button to Cancel", textPosition, Color.MediumVioletRed);
                         spriteBatch.End();
                     }
                     break;

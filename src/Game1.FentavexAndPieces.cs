@@ -27,8 +27,8 @@ namespace GarneTra
 
                             if (FentavexArray[i].FWalkRight) //if facing right]
                             {
-                                int leftresult = TileCheck(FentavexArray[i].X + 48, FentavexArray[i].Y + 20);
-                                if (leftresult != 0)
+                                int rightTile = TileCheck(FentavexArray[i].X + 48, FentavexArray[i].Y + 20);
+                                if (rightTile != 0)
                                 {
                                     FentavexArray[i].FWalkRight = false;
                                     FentavexArray[i].SpeedX = -4;
@@ -39,8 +39,8 @@ namespace GarneTra
 
                             if (FentavexArray[i].FWalkRight == false) //if facing left
                             {
-                                int rightresult = TileCheck(FentavexArray[i].X, FentavexArray[i].Y + 20);
-                                if (rightresult != 0)
+                                int leftTile = TileCheck(FentavexArray[i].X, FentavexArray[i].Y + 20);
+                                if (leftTile != 0)
                                 {
                                     FentavexArray[i].FWalkRight = true;
                                     FentavexArray[i].SpeedX = 4;
@@ -73,9 +73,9 @@ namespace GarneTra
 
                             if (player.HoldState == 0)
                             {
-                                Rectangle fawnikplay = new Rectangle((int)FentavexArray[i].X, (int)FentavexArray[i].Y, 64, 64);
-                                Rectangle playernode = new Rectangle((int)player.X, (int)player.Y, 64, 96);
-                                if (playernode.Intersects(fawnikplay))
+                                Rectangle fentavexRect = new Rectangle((int)FentavexArray[i].X, (int)FentavexArray[i].Y, 64, 64);
+                                Rectangle playerRect = new Rectangle((int)player.X, (int)player.Y, 64, 96);
+                                if (playerRect.Intersects(fentavexRect))
                                 {
                                     if ((joystick.Buttons.A == ButtonState.Pressed && oldgamepadstate.Buttons.A != ButtonState.Pressed) ^ keyboard.IsKeyDown(Keys.A))
                                     {
@@ -212,9 +212,9 @@ namespace GarneTra
                             }
                             if (player.HoldState == 0)
                             {
-                                Rectangle fawnikplay = new Rectangle((int)FentavexArray[i].X, (int)FentavexArray[i].Y, 64, 64);
-                                Rectangle playernode = new Rectangle((int)player.X, (int)player.Y, 64, 96);
-                                if (playernode.Intersects(fawnikplay))
+                                Rectangle fentavexRect = new Rectangle((int)FentavexArray[i].X, (int)FentavexArray[i].Y, 64, 64);
+                                Rectangle playerRect = new Rectangle((int)player.X, (int)player.Y, 64, 96);
+                                if (playerRect.Intersects(fentavexRect))
                                 {
                                     if ((joystick.Buttons.A == ButtonState.Pressed && oldgamepadstate.Buttons.A != ButtonState.Pressed) ^ keyboard.IsKeyDown(Keys.A))
                                     {
@@ -270,9 +270,9 @@ namespace GarneTra
                             }
                             if (player.HoldState == 0)
                             {
-                                Rectangle fawnikplay = new Rectangle((int)FentavexArray[i].X, (int)FentavexArray[i].Y, 64, 64);
-                                Rectangle playernode = new Rectangle((int)player.X, (int)player.Y, 64, 96);
-                                if (playernode.Intersects(fawnikplay))
+                                Rectangle fentavexRect = new Rectangle((int)FentavexArray[i].X, (int)FentavexArray[i].Y, 64, 64);
+                                Rectangle playerRect = new Rectangle((int)player.X, (int)player.Y, 64, 96);
+                                if (playerRect.Intersects(fentavexRect))
                                 {
                                     if ((joystick.Buttons.A == ButtonState.Pressed && oldgamepadstate.Buttons.A != ButtonState.Pressed) ^ keyboard.IsKeyDown(Keys.A))
                                     {

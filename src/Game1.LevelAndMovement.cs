@@ -179,11 +179,11 @@ namespace GarneTra
                     string newPhraseString = aTextFile.ReadLine();
                     string newLevelComplete = aTextFile.ReadLine();
                     string newLevelInfo = aTextFile.ReadLine();
-                    string sphereLoc = aTextFile.ReadLine();
+                    string startLoc = aTextFile.ReadLine();
 
-                    int Dcomma = sphereLoc.IndexOf(',');
-                    float xpt = Convert.ToSingle(sphereLoc.Substring(0, Dcomma));
-                    float ypt = Convert.ToSingle(sphereLoc.Remove(0, Dcomma + 1));
+                    int commaIndex = startLoc.IndexOf(',');
+                    float xpt = Convert.ToSingle(startLoc.Substring(0, commaIndex));
+                    float ypt = Convert.ToSingle(startLoc.Remove(0, commaIndex + 1));
 
                     string totalRPsString = aTextFile.ReadLine();
                     string totalFentavexStr = aTextFile.ReadLine();
@@ -191,7 +191,7 @@ namespace GarneTra
                     //read in the RP data, first line RP open tag<RP>
                     int rpCounter = 0;
 
-                    int maxForDot, maxForColon1, maxForCol2;
+                    int dotIndex, semicolonIndex, colonIndex;
 
                     while (RPstring != "</RP>")
                     {
@@ -199,16 +199,16 @@ namespace GarneTra
 
                         if (RPstring != "</RP>")
                         {
-                            maxForDot = RPstring.IndexOf('.');
-                            maxForColon1 = RPstring.IndexOf(';');
-                            maxForCol2 = RPstring.IndexOf(':');
-                            Dcomma = RPstring.IndexOf(',');
+                            dotIndex = RPstring.IndexOf('.');
+                            semicolonIndex = RPstring.IndexOf(';');
+                            colonIndex = RPstring.IndexOf(':');
+                            commaIndex = RPstring.IndexOf(',');
 
-                            int newRPnum = Convert.ToInt32(RPstring.Substring(0, maxForDot));
-                            int newForPhonic = Convert.ToInt32(RPstring.Substring(maxForDot + 1, maxForColon1 - 1 - maxForDot));
-                            int newRPsoundin = Convert.ToInt32(RPstring.Substring(maxForColon1 + 1, maxForCol2 - 1 - maxForColon1));
-                            int newColDetecX = Convert.ToInt32(RPstring.Substring(maxForCol2 + 1, Dcomma - 1 - maxForCol2));
-                            int newColDetecY = Convert.ToInt32(RPstring.Substring(Dcomma + 1, RPstring.Length - 1 - Dcomma));
+                            int newRPnum = Convert.ToInt32(RPstring.Substring(0, dotIndex));
+                            int newForPhonic = Convert.ToInt32(RPstring.Substring(dotIndex + 1, semicolonIndex - 1 - dotIndex));
+                            int newRPsoundin = Convert.ToInt32(RPstring.Substring(semicolonIndex + 1, colonIndex - 1 - semicolonIndex));
+                            int newColDetecX = Convert.ToInt32(RPstring.Substring(colonIndex + 1, commaIndex - 1 - colonIndex));
+                            int newColDetecY = Convert.ToInt32(RPstring.Substring(commaIndex + 1, RPstring.Length - 1 - commaIndex));
 
                             RParray[rpCounter] = new RPclass();
 
@@ -241,12 +241,12 @@ namespace GarneTra
                         fentavexString = aTextFile.ReadLine();
                         if (fentavexString != "</F>")
                         {
-                            int maxForcol1 = fentavexString.IndexOf(':');
-                            int maxForcol2 = fentavexString.IndexOf(',');
+                            int fentavexColon = fentavexString.IndexOf(':');
+                            int fentavexComma = fentavexString.IndexOf(',');
 
-                            int newForNum = Convert.ToInt32(fentavexString.Substring(0, maxForcol1));
-                            float newFXposGlobal = Convert.ToSingle(fentavexString.Substring(maxForcol1 + 1, maxForcol2 - 1 - maxForcol1));
-                            float newFYposGlobal = Convert.ToSingle(fentavexString.Substring(maxForcol2 + 1, fentavexString.Length - 1 - maxForcol2));
+                            int newForNum = Convert.ToInt32(fentavexString.Substring(0, fentavexColon));
+                            float newFXposGlobal = Convert.ToSingle(fentavexString.Substring(fentavexColon + 1, fentavexComma - 1 - fentavexColon));
+                            float newFYposGlobal = Convert.ToSingle(fentavexString.Substring(fentavexComma + 1, fentavexString.Length - 1 - fentavexComma));
 
                             FentavexArray[FentavexCounter] = new FawnikClass(newFXposGlobal * 32, newFYposGlobal * 32);
                             FentavexArray[FentavexCounter].Name = newForNum;
@@ -396,7 +396,7 @@ namespace GarneTra
         {
             if (player.xspeed > 0)
             {
-                bool canMoveRight = false;
+                bool blockedRight = false;
                 int newTile = TileCheck(player.X + 32, player.Y - 16);
 
                 if (newTile == 0)
@@ -411,10 +411,10 @@ namespace GarneTra
                 if (newTile != 0)
                 {
                     player.xspeed = 0;
-                    canMoveRight = true;
+                    blockedRight = true;
                 }
 
-                if (canMoveRight)
+                if (blockedRight)
                 {
                     int move = (int)player.X;
                     move /= 32;
@@ -425,7 +425,7 @@ namespace GarneTra
             }
             else //xspeed < 0
             {
-                bool canMoveLeft = false;
+                bool blockedLeft = false;
                 int newTile = TileCheck(player.X, player.Y - 16);
                 if (newTile == 0)
                 {
@@ -438,10 +438,10 @@ namespace GarneTra
                 if (newTile != 0)
                 {
                     player.xspeed = 0;
-                    canMoveLeft = true;
+                    blockedLeft = true;
                 }
 
-                if (canMoveLeft)
+                if (blockedLeft)
                 {
                     int move = (int)player.X;
                     move /= 32;

@@ -42,13 +42,13 @@ namespace GarneTra
                         break;
 
                     case (int)CrePieceStateEnum.Moving:
-                        int testIt;
-                        testIt = TileCheck(CresArray[i].X, CresArray[i].Y);//Check to see if this cre piece is in the air, and move it down if it is.
-                        if (testIt == 0)
+                        int groundTile;
+                        groundTile = TileCheck(CresArray[i].X, CresArray[i].Y);//Check to see if this cre piece is in the air, and move it down if it is.
+                        if (groundTile == 0)
                         {
-                            testIt = TileCheck(CresArray[i].X + 32, CresArray[i].Y);
+                            groundTile = TileCheck(CresArray[i].X + 32, CresArray[i].Y);
                         }
-                        if (testIt == 0)
+                        if (groundTile == 0)
                         {
                             CresArray[i].Y += 8;
                             switch (CresArray[i].RotationCategory)//Update colDetecRect to reflect movement through the air.
@@ -87,11 +87,11 @@ namespace GarneTra
                                     break;
                             }
                         }
-                        Rectangle colDectedRect;  //Check to see if Cre collides with repeat
+                        Rectangle colDetecRect;  //Check to see if Cre collides with repeat
                         Rectangle RParrayRect;
-                        colDectedRect = new Rectangle(CresArray[i].ColDetecX, CresArray[i].ColDetecY, 32, 32);
+                        colDetecRect = new Rectangle(CresArray[i].ColDetecX, CresArray[i].ColDetecY, 32, 32);
                         RParrayRect = new Rectangle(RParray[currentLevel.indexRP].ColDetecX, RParray[currentLevel.indexRP].ColDetecY, 32, 32);
-                        if (colDectedRect.Intersects(RParrayRect))
+                        if (colDetecRect.Intersects(RParrayRect))
                         {
                             if (VerifyRP(FentavexArray[currentLevel.LastSelectedFawnik].TotalSoundsString[FentavexArray[currentLevel.LastSelectedFawnik].SoundNumber], RParray[currentLevel.indexRP].ReqSoundAsString))
                             {
@@ -167,8 +167,8 @@ namespace GarneTra
                     case (int)CrePieceStateEnum.PickedUp:
                         if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
-                            float passedVector = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
-                            CresArray[i].Rotation = passedVector + MathHelper.PiOver2;
+                            float stickAngle = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
+                            CresArray[i].Rotation = stickAngle + MathHelper.PiOver2;
                             if (CresArray[i].Rotation < 0f)
                             {
                                 CresArray[i].Rotation = MathHelper.TwoPi - Math.Abs(CresArray[i].Rotation);
@@ -376,14 +376,14 @@ namespace GarneTra
                         break;
 
                     case (int)LineSegPieceStateEnum.Moving:
-                        int testIt;
-                        testIt = TileCheck(LineSegArray[i].X, LineSegArray[i].Y);//Check to see if this lineseg piece is in the air, and move it down if it is.
-                        if (testIt == 0)
+                        int groundTile;
+                        groundTile = TileCheck(LineSegArray[i].X, LineSegArray[i].Y);//Check to see if this lineseg piece is in the air, and move it down if it is.
+                        if (groundTile == 0)
                         {
-                            testIt = TileCheck(LineSegArray[i].X + 32, LineSegArray[i].Y);
+                            groundTile = TileCheck(LineSegArray[i].X + 32, LineSegArray[i].Y);
                         }
 
-                        if (testIt == 0)
+                        if (groundTile == 0)
                         {
                             LineSegArray[i].Y += 8;
                             switch (LineSegArray[i].RotationCategory)//Update colDetecRect to reflect movement through the air.
@@ -422,11 +422,11 @@ namespace GarneTra
                                     break;
                             }
                         }
-                        Rectangle colDectedRect;  //Check to see if LineSeg collides with repeat
+                        Rectangle colDetecRect;  //Check to see if LineSeg collides with repeat
                         Rectangle RParrayRect;
-                        colDectedRect = new Rectangle(LineSegArray[i].ColDetecX, LineSegArray[i].ColDetecY, 32, 32);
+                        colDetecRect = new Rectangle(LineSegArray[i].ColDetecX, LineSegArray[i].ColDetecY, 32, 32);
                         RParrayRect = new Rectangle(RParray[currentLevel.indexRP].ColDetecX, RParray[currentLevel.indexRP].ColDetecY, 32, 32);
-                        if (colDectedRect.Intersects(RParrayRect))
+                        if (colDetecRect.Intersects(RParrayRect))
                         {
                             if (VerifyRP(FentavexArray[currentLevel.LastSelectedFawnik].TotalSoundsString[FentavexArray[currentLevel.LastSelectedFawnik].SoundNumber], RParray[currentLevel.indexRP].ReqSoundAsString))
                             {
@@ -498,8 +498,8 @@ namespace GarneTra
                     case (int)LineSegPieceStateEnum.PickedUp:
                         if ((joystick.ThumbSticks.Right.X != 0) || (joystick.ThumbSticks.Right.Y != 0))
                         {
-                            float passedVector = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
-                            LineSegArray[i].Rotation = passedVector - MathHelper.PiOver2;
+                            float stickAngle = (float)Math.Atan2((-(joystick.ThumbSticks.Right.Y)), (joystick.ThumbSticks.Right.X));
+                            LineSegArray[i].Rotation = stickAngle - MathHelper.PiOver2;
                             if (LineSegArray[i].Rotation < 0f)
                             {
                                 LineSegArray[i].Rotation = MathHelper.TwoPi - Math.Abs(LineSegArray[i].Rotation);
